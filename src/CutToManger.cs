@@ -32,6 +32,8 @@ public class CutToManger : MonoBehaviour {
     /// <param name="PageNum">대화가 나오는곳에 삽입되어있는 페이지 숫자</param>
 	public string CheckCutTo( int PageNum ,bool misNext)
 	{
+        // Each call answers for its own page alone: no name from an earlier call is kept.
+        result = null;
         // Pages come in adjacent pairs such as 21 and 22: going back checks the lower page, going
         // forward checks the higher one.
         switch (PageNum)        //넘어온 currentpage에 따른 효과 출력

@@ -116,6 +116,10 @@ public class JobTests
 		Run("key LeftArrow");
 		Assert.Equal("64", Page.name);
 		Assert.Equal(1900f, Find("Front/Black").localPosition.x);
+		GoTo(63);
+		Run("key RightArrow");
+		Assert.Equal("64", Page.name);
+		Assert.Equal(1900f, Find("Front/Black").localPosition.x);
 	}
 
 	[Fact]
