@@ -67,11 +67,12 @@ public class UIObjectButton : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Resets to the normal image so the button does not come back showing pressed.
+	/// Resets to the normal image so the button does not come back showing pressed. A button
+	/// turned off by SetEnabled(false) keeps its disabled image.
 	/// </summary>
 	void  OnDisable ()
 	{
-		SetObject(NormalBtu);
+		if (_myEnabled) SetObject(NormalBtu);
 	}
 	
 	public void  SetActive(bool active)

@@ -257,6 +257,7 @@ public class JobTests
 		next.SendMessage("OnPress", false);
 		Assert.True(Shown("Bottom/UI/NextPage/Normal"));
 		next.GetComponent<UIObjectButton>().SetEnabled(false);
+		Run("mouse 0 170", "mouse 0 150");
 		Assert.True(Shown("Bottom/UI/NextPage/Disable"));
 		Assert.False(Shown("Bottom/UI/NextPage/Normal"));
 		Run("click Bottom/UI/NextPage");
