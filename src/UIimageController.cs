@@ -81,15 +81,15 @@ public class UIimageController : MonoBehaviour {
 		{
 			Debug.Log("SearchBlackFinished");
 			string mResult = SearchLabel.text;
-			// SearchLabel must hold an integer, or int.Parse throws. A number out of range just
-			// fades back.
-			if(int.Parse(mResult) >=MinPage && int.Parse(mResult) <= MaxPage)
+			int mPage;
+			// Text that is not an integer, or a number out of range, just fades back.
+			if(int.TryParse(mResult, out mPage) && mPage >=MinPage && mPage <= MaxPage)
 			{
 
 				// Unlike BlinkBlackFinished, asking for the current page does not reload it.
-				if(int.Parse(mResult) != currentPageNum)
+				if(mPage != currentPageNum)
 				{
-					currentPageNum = int.Parse(mResult);
+					currentPageNum = mPage;
 					Destroy(currentPage);
 					LoadImage();
 				}

@@ -131,6 +131,7 @@ public class JobTests
 		Assert.Equal("50", page.name);
 		GoTo(50);
 		GoTo(500);
+		Run("type abc", "click Bottom/UI/SearchPage");
 		Assert.Same(page, Page);
 		Assert.True(page);
 		Assert.Equal(0f, Find("Front/SearchBlack").GetComponent<UISprite>().alpha);
