@@ -18,7 +18,7 @@ public class CutToManger : MonoBehaviour {
 	public static CutToManger Instance { 
 		get { 
 			if( sInstance == null ) { 
-				sInstance = new CutToManger(); 
+				sInstance = new GameObject("CutToManger").AddComponent<CutToManger>(); 
 			} 
 			return sInstance; 
 		}

@@ -16,7 +16,7 @@ public class EffectManger : MonoBehaviour
         {
             if (sInstance == null)
             {
-                sInstance = new EffectManger();
+                sInstance = new GameObject("EffectManger").AddComponent<EffectManger>();
             }
             return sInstance;
         }
