@@ -111,9 +111,8 @@ public class TextPage : MonoBehaviour {
 				// text.
 				textPage = TextList.Count-1;
 			}
-			GameObject TempObj = this.transform.parent.gameObject;
 			// The page must sit two levels below the object holding UIimageController.
-			TempObj.transform.parent.GetComponent<UIimageController>().CheckTextArrow();
+			this.transform.parent.parent.GetComponent<UIimageController>().CheckTextArrow();
 
 		}
 
@@ -123,8 +122,7 @@ public class TextPage : MonoBehaviour {
 
 	void Back2Title()
 	{
-		GameObject TempObj = this.transform.parent.gameObject;
-		TempObj.transform.parent.GetComponent<UIimageController>().BackToTitle();
+		this.transform.parent.parent.GetComponent<UIimageController>().BackToTitle();
 	}
 
 
