@@ -80,10 +80,9 @@ public class UIimageController : MonoBehaviour {
 		if(this.transform.Find("Front/SearchBlack").GetComponent<UISprite>().alpha>0)
 		{
 			Debug.Log("SearchBlackFinished");
-			string mResult = SearchLabel.text;
 			int mPage;
 			// Text that is not an integer, or a number out of range, just fades back.
-			if(int.TryParse(mResult, out mPage) && mPage >=MinPage && mPage <= MaxPage)
+			if(int.TryParse(SearchLabel.text, out mPage) && mPage >=MinPage && mPage <= MaxPage)
 			{
 
 				// Unlike BlinkBlackFinished, asking for the current page does not reload it.
