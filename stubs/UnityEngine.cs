@@ -62,10 +62,10 @@ namespace UnityEngine
 				object copy;
 				return copies.TryGetValue(value, out copy) ? copy : value;
 			}
-			if (value is IList && !(value is Array))
+			if (value is IList items && !(value is Array))
 			{
 				IList list = (IList)Activator.CreateInstance(value.GetType());
-				foreach (object item in (IList)value) list.Add(CopyValue(item, copies));
+				foreach (object item in items) list.Add(CopyValue(item, copies));
 				return list;
 			}
 			// Serializable classes of the stand-ins, such as NGUI's EventDelegate, are copied too.
@@ -85,9 +85,9 @@ namespace UnityEngine
 				EngineHost.roots.Remove(go);
 				MarkDestroyed(go);
 			}
-			else if (obj is Component)
+			else if (obj is Component component)
 			{
-				((Component)obj).gameObject.components.Remove((Component)obj);
+				component.gameObject.components.Remove(component);
 				obj.destroyed = true;
 			}
 		}
@@ -436,7 +436,7 @@ namespace UnityEngine
 		static void Collect(GameObject go, List<MonoBehaviour> found)
 		{
 			if (!go.activeSelf) return;
-			foreach (Component c in go.components) if (c is MonoBehaviour) found.Add((MonoBehaviour)c);
+			foreach (Component c in go.components) if (c is MonoBehaviour b) found.Add(b);
 			foreach (Transform child in go.transform.children) Collect(child.gameObject, found);
 		}
 
